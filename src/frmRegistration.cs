@@ -10,7 +10,7 @@ namespace BlueCast
 		private System.Windows.Forms.MainMenu mnuMain;
 		private System.Windows.Forms.MenuItem mniVerifyKey;
 		private System.Windows.Forms.MenuItem mniSkip;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label lblInstructions;
 		private System.Windows.Forms.TextBox txtLicense;
 		private System.Windows.Forms.Label lblLicense;
 		private System.Windows.Forms.Label lblBadKey;
@@ -33,7 +33,7 @@ namespace BlueCast
 			this.mnuMain = new System.Windows.Forms.MainMenu();
 			this.mniVerifyKey = new System.Windows.Forms.MenuItem();
 			this.mniSkip = new System.Windows.Forms.MenuItem();
-			this.label1 = new System.Windows.Forms.Label();
+			this.lblInstructions = new System.Windows.Forms.Label();
 			this.txtLicense = new System.Windows.Forms.TextBox();
 			this.lblLicense = new System.Windows.Forms.Label();
 			this.lblBadKey = new System.Windows.Forms.Label();
@@ -48,11 +48,11 @@ namespace BlueCast
 			this.mniSkip.Text = "Skip";
 			this.mniSkip.Click += new System.EventHandler(this.ClickSkip);
 
-			this.label1.Name = "label1";
-			this.label1.Location = new System.Drawing.Point(4, 4);
-			this.label1.Size = new System.Drawing.Size(152, 73);
-			this.label1.Font = new System.Drawing.Font("Segoe Condensed", 10F, System.Drawing.FontStyle.Regular);
-			this.label1.Text = "Enter your license key below and select \"Verify Key\".  Press \"Skip\" to continue using the application in trial mode.";
+			this.lblInstructions.Name = "lblInstructions";
+			this.lblInstructions.Location = new System.Drawing.Point(4, 4);
+			this.lblInstructions.Size = new System.Drawing.Size(152, 73);
+			this.lblInstructions.Font = new System.Drawing.Font("Segoe Condensed", 10F, System.Drawing.FontStyle.Regular);
+			this.lblInstructions.Text = "Enter your license key below and select \"Verify Key\".  Press \"Skip\" to continue using the application in trial mode.";
 
 			this.txtLicense.Name = "txtLicense";
 			this.txtLicense.Location = new System.Drawing.Point(10, 128);
@@ -81,7 +81,7 @@ namespace BlueCast
 			this.Controls.Add(this.lblBadKey);
 			this.Controls.Add(this.lblLicense);
 			this.Controls.Add(this.txtLicense);
-			this.Controls.Add(this.label1);
+			this.Controls.Add(this.lblInstructions);
 			this.Menu = this.mnuMain;
 			this.Name = "frmRegistration";
 			this.Text = "Application Registration";
